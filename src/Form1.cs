@@ -192,7 +192,7 @@ namespace HMI
 
         /// <summary>
         /// Clears every series, including the band and set-point lines, and restarts the sample
-        /// counter before the port is opened.
+        /// counter and the stored readings before the port is opened.
         /// </summary>
         private void pripojeniBtn_Click(object sender, EventArgs e)
         {
@@ -201,6 +201,7 @@ namespace HMI
                 current.Points.Clear();
             }
             this.second = 0;
+            this.listData = new List<int[]>();
             // Exactly one selected port is required.
             if (this.listPort.SelectedItems.Count == 1)
             {
@@ -314,8 +315,8 @@ namespace HMI
                 // The band, set point and brightness series get one point per regulated sample, at
                 // the same X as the sensor point.
                 this.diodaTBx.Text = this.svitivosDiody.ToString();
-                this.graf.Series["Pasmo necitlivosti+"].Points.AddXY((double)this.second, (double)(this.zadanaH - this.pasmoN / 2));
-                this.graf.Series["Pasmo necitlivosti-"].Points.AddXY((double)this.second, (double)(this.zadanaH + this.pasmoN / 2));
+                this.graf.Series["Pasmo necitlivosti+"].Points.AddXY((double)this.second, (double)(this.zadanaH + this.pasmoN / 2));
+                this.graf.Series["Pasmo necitlivosti-"].Points.AddXY((double)this.second, (double)(this.zadanaH - this.pasmoN / 2));
                 this.graf.Series["Zadana"].Points.AddXY((double)this.second, (double)this.zadanaH);
                 this.graf.Series["Svitivost Diody"].Points.AddXY((double)this.second, (double)this.svitivosDiody);
             }
