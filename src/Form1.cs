@@ -216,7 +216,13 @@ namespace HMI
         private void NastavSerial()
         {
             // Settings are 9600 baud, 8 data bits and no parity; the other end must use the same.
-            // An open failure is only reported, and the port stays closed.
+            // An open failure is only reported, and the port stays closed. A port that an earlier
+            // Pripojeni left open is closed first, so that its reader stops and the port can open
+            // again.
+            if (this.myPort != null)
+            {
+                this.myPort.Close();
+            }
             this.myPort = new SerialPort();
             this.myPort.BaudRate = 9600;
             this.myPort.PortName = Convert.ToString(this.listPort.FocusedItem.Text);
@@ -236,10 +242,11 @@ namespace HMI
         private void myPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // DataReceived runs on a serial-port worker thread, so the UI work is handed to the
-            // form's thread. Invoke waits until the handler finishes, so the next ReadLine cannot
-            // overwrite data before it has been shown and parsed.
-            this.data = this.myPort.ReadLine();
-            base.Invoke(new EventHandler(this.dislayData_eventHandler));
+            // form's thread. BeginInvoke does not wait for it, so Odpojit can close the port while
+            // a line is on its way; the line goes along as the sender, so the next ReadLine cannot
+            // overwrite it before it has been shown and parsed.
+            string line = this.myPort.ReadLine();
+            base.BeginInvoke(new EventHandler(this.dislayData_eventHandler), line, EventArgs.Empty);
         }
 
         /// <summary>
@@ -249,9 +256,19 @@ namespace HMI
         /// </summary>
         private void dislayData_eventHandler(object sender, EventArgs e)
         {
+            // A line handed on just before Odpojit closed the port is dropped with the rest.
+            if (!this.myPort.IsOpen)
+            {
+                return;
+            }
+            this.data = (string)sender;
             this.dataTBx.Text = this.data;
-            // The line must hold integer text, otherwise Convert.ToInt32 throws here.
-            this.intData = Convert.ToInt32(this.data);
+            // A line that does not hold integer text, such as a fragment caught mid-line, is only
+            // shown, and is neither stored nor answered.
+            if (!int.TryParse(this.data, out this.intData))
+            {
+                return;
+            }
             // Subtracts the attenuation slider (0 to 1024) from the raw reading. For example, a
             // reading of 700 with the slider at 200 gives 500, and that adjusted value is what
             // gets stored, plotted and regulated.
@@ -265,9 +282,9 @@ namespace HMI
             });
             this.graf.Series[0].Points.AddXY((double)this.second, (double)this.intData);
             // hledejMaxMin looks up listData[second]. It relies on the list entry and the counter
-            // advancing together, one per received line.
+            // advancing together, one per reading.
             this.hledejMaxMin(this.second);
-            // The counter goes up once per received line, so the X axis counts samples rather than
+            // The counter goes up once per reading, so the X axis counts samples rather than
             // clock time.
             this.second++;
             if (this.metroToggle1.Checked)
@@ -276,15 +293,15 @@ namespace HMI
             }
             if (!this.metroToggle1.Checked)
             {
-                // In manual mode every received line is answered with the current slider value,
+                // In manual mode every reading is answered with the current slider value,
                 // which ranges from 0 to 255.
                 this.myPort.WriteLine(this.metroTrackBar1.Value.ToString());
             }
         }
 
         /// <summary>
-        /// Dead-band regulation. The brightness steps by 10 only when the reading leaves the band
-        /// and is otherwise resent unchanged.
+        /// Dead-band regulation. The brightness steps by 10, within the slider's 0 to 255, only when
+        /// the reading leaves the band and is otherwise resent unchanged.
         /// </summary>
         private void regulace(int i)
         {
@@ -295,15 +312,15 @@ namespace HMI
                 int num = this.zadanaH + this.pasmoN / 2;
                 int num2 = this.zadanaH - this.pasmoN / 2;
                 // A reading above the upper edge lowers the brightness by 10. A reading below the
-                // lower edge raises it by 10.
+                // lower edge raises it by 10. It stays within 0 to 255.
                 if (i > num && i > num2)
                 {
-                    this.svitivosDiody -= 10;
+                    this.svitivosDiody = Math.Max(0, this.svitivosDiody - 10);
                     this.myPort.WriteLine(Convert.ToString(this.svitivosDiody));
                 }
                 if (i < num2 && i < num)
                 {
-                    this.svitivosDiody += 10;
+                    this.svitivosDiody = Math.Min(255, this.svitivosDiody + 10);
                     this.myPort.WriteLine(Convert.ToString(this.svitivosDiody));
                 }
                 // Only a reading strictly inside the band resends the value. A reading exactly on

@@ -90,6 +90,9 @@ namespace HMI.Tests
             Assert.Equal(8, this.Port("DataBits"));
             Assert.Equal("None", this.Port("Parity").ToString());
             Assert.All(this.Get<Chart>("graf").Series, series => Assert.Empty(series.Points));
+            object first = this.Get<object>("myPort");
+            this.Connect();
+            Assert.Equal(false, first.GetType().GetProperty("IsOpen").GetValue(first));
         }
 
         [Fact]
@@ -97,6 +100,7 @@ namespace HMI.Tests
         {
             this.Connect();
             this.Get<MetroTrackBar>("utlumMetroTrackBar").Value = 200;
+            this.Write("abc");
             this.Send("700", "300", "500");
             Assert.Equal("500", this.Get<MetroTextBox>("dataTBx").Text);
             Assert.Equal("0,500 1,100 2,300", this.Points("Senzor"));
@@ -138,6 +142,8 @@ namespace HMI.Tests
             Assert.Equal("1,650 2,650 3,650", this.Points("Pasmo necitlivosti+"));
             Assert.Equal("1,350 2,350 3,350", this.Points("Pasmo necitlivosti-"));
             Assert.Equal("1,105 2,115 3,115", this.Points("Svitivost Diody"));
+            this.Send(Enumerable.Repeat("700", 12).ToArray());
+            Assert.Equal("0", this.answers.Last());
             toggle.Checked = false;
             Assert.True(this.Get<MetroTrackBar>("metroTrackBar1").Enabled);
             Assert.True(this.Get<MetroButton>("nastavitBtn").Enabled);
