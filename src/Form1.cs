@@ -1,6 +1,5 @@
 using MetroFramework.Forms;
 using System;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -225,7 +224,7 @@ namespace HMI
             }
             this.myPort = new SerialPort();
             this.myPort.BaudRate = 9600;
-            this.myPort.PortName = Convert.ToString(this.listPort.FocusedItem.Text);
+            this.myPort.PortName = this.listPort.FocusedItem.Text;
             this.myPort.Parity = Parity.None;
             this.myPort.DataBits = 8;
             this.myPort.DataReceived += new SerialDataReceivedEventHandler(this.myPort_DataReceived);
@@ -280,7 +279,7 @@ namespace HMI
                 this.intData,
                 this.second
             });
-            this.graf.Series[0].Points.AddXY((double)this.second, (double)this.intData);
+            this.graf.Series[0].Points.AddXY(this.second, this.intData);
             // hledejMaxMin looks up listData[second]. It relies on the list entry and the counter
             // advancing together, one per reading.
             this.hledejMaxMin(this.second);
@@ -332,10 +331,10 @@ namespace HMI
                 // The band, set point and brightness series get one point per regulated sample, at
                 // the same X as the sensor point.
                 this.diodaTBx.Text = this.svitivosDiody.ToString();
-                this.graf.Series["Pasmo necitlivosti+"].Points.AddXY((double)this.second, (double)(this.zadanaH + this.pasmoN / 2));
-                this.graf.Series["Pasmo necitlivosti-"].Points.AddXY((double)this.second, (double)(this.zadanaH - this.pasmoN / 2));
-                this.graf.Series["Zadana"].Points.AddXY((double)this.second, (double)this.zadanaH);
-                this.graf.Series["Svitivost Diody"].Points.AddXY((double)this.second, (double)this.svitivosDiody);
+                this.graf.Series["Pasmo necitlivosti+"].Points.AddXY(this.second, this.zadanaH + this.pasmoN / 2);
+                this.graf.Series["Pasmo necitlivosti-"].Points.AddXY(this.second, this.zadanaH - this.pasmoN / 2);
+                this.graf.Series["Zadana"].Points.AddXY(this.second, this.zadanaH);
+                this.graf.Series["Svitivost Diody"].Points.AddXY(this.second, this.svitivosDiody);
             }
         }
 
@@ -366,7 +365,7 @@ namespace HMI
                 if (this.myPort.IsOpen)
                 {
                     // A Dioda point is added only while the port is open.
-                    this.graf.Series[1].Points.AddXY((double)this.second, (double)this.metroTrackBar1.Value);
+                    this.graf.Series[1].Points.AddXY(this.second, this.metroTrackBar1.Value);
                 }
             }
             catch (Exception ex)
@@ -505,7 +504,7 @@ namespace HMI
                             // fields, throws and ends the load.
                             int num = int.Parse(array[0]);
                             int num2 = int.Parse(array[1]);
-                            this.graf.Series["Senzor"].Points.AddXY((double)num2, (double)num);
+                            this.graf.Series["Senzor"].Points.AddXY(num2, num);
                         }
                     }
                 }
