@@ -97,11 +97,9 @@ namespace HMI
         private void hledejPorty()
         {
             string[] portNames = SerialPort.GetPortNames();
-            string[] array = portNames;
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < portNames.Length; i++)
             {
-                string item = array[i];
-                this.listPort.Items.Add(item);
+                this.listPort.Items.Add(portNames[i]);
             }
             if (this.listPort.Items.Count == 0)
             {
@@ -195,9 +193,9 @@ namespace HMI
         /// </summary>
         private void pripojeniBtn_Click(object sender, EventArgs e)
         {
-            foreach (Series current in this.graf.Series)
+            foreach (Series series in this.graf.Series)
             {
-                current.Points.Clear();
+                series.Points.Clear();
             }
             this.second = 0;
             this.listData = new List<int[]>();
@@ -302,37 +300,37 @@ namespace HMI
         /// Dead-band regulation. The brightness steps by 10, within the slider's 0 to 255, only when
         /// the reading leaves the band and is otherwise resent unchanged.
         /// </summary>
-        private void regulace(int i)
+        private void regulace(int reading)
         {
             if (this.svitivosDiody < 1024 || this.svitivosDiody > 0)
             {
                 // Band edges come from integer halving. For example, set point 500 with band 300
                 // gives 650 and 350; a band of 301 also gives 150 either side.
-                int num = this.zadanaH + this.pasmoN / 2;
-                int num2 = this.zadanaH - this.pasmoN / 2;
+                int upperEdge = this.zadanaH + this.pasmoN / 2;
+                int lowerEdge = this.zadanaH - this.pasmoN / 2;
                 // A reading above the upper edge lowers the brightness by 10. A reading below the
                 // lower edge raises it by 10. It stays within 0 to 255.
-                if (i > num && i > num2)
+                if (reading > upperEdge && reading > lowerEdge)
                 {
                     this.svitivosDiody = Math.Max(0, this.svitivosDiody - 10);
                     this.myPort.WriteLine(Convert.ToString(this.svitivosDiody));
                 }
-                if (i < num2 && i < num)
+                if (reading < lowerEdge && reading < upperEdge)
                 {
                     this.svitivosDiody = Math.Min(255, this.svitivosDiody + 10);
                     this.myPort.WriteLine(Convert.ToString(this.svitivosDiody));
                 }
                 // Only a reading strictly inside the band resends the value. A reading exactly on
                 // an edge sends nothing for this sample.
-                if (i < num && i > num2)
+                if (reading < upperEdge && reading > lowerEdge)
                 {
                     this.myPort.WriteLine(Convert.ToString(this.svitivosDiody));
                 }
                 // The band, set point and brightness series get one point per regulated sample, at
                 // the same X as the sensor point.
                 this.diodaTBx.Text = this.svitivosDiody.ToString();
-                this.graf.Series["Pasmo necitlivosti+"].Points.AddXY(this.second, this.zadanaH + this.pasmoN / 2);
-                this.graf.Series["Pasmo necitlivosti-"].Points.AddXY(this.second, this.zadanaH - this.pasmoN / 2);
+                this.graf.Series["Pasmo necitlivosti+"].Points.AddXY(this.second, upperEdge);
+                this.graf.Series["Pasmo necitlivosti-"].Points.AddXY(this.second, lowerEdge);
                 this.graf.Series["Zadana"].Points.AddXY(this.second, this.zadanaH);
                 this.graf.Series["Svitivost Diody"].Points.AddXY(this.second, this.svitivosDiody);
             }
@@ -344,16 +342,15 @@ namespace HMI
         /// </summary>
         private void hledejMaxMin(int i)
         {
-            int num = this.listData[i][0];
-            if (num > this.previosMax)
+            int value = this.listData[i][0];
+            if (value > this.previosMax)
             {
-                this.previosMax = num;
+                this.previosMax = value;
             }
             this.maxTBx.Text = Convert.ToString(this.previosMax);
-            int num2 = this.listData[i][0];
-            if (num2 < this.previosMin)
+            if (value < this.previosMin)
             {
-                this.previosMin = num2;
+                this.previosMin = value;
             }
             this.minTBx.Text = Convert.ToString(this.previosMin);
         }
@@ -446,12 +443,12 @@ namespace HMI
                 {
                     // Each line is written as "value index", separated by a space.
                     // nactiBtn_Click_1 reads this same layout.
-                    int[][] array = this.listData.ToArray();
+                    int[][] readings = this.listData.ToArray();
                     using (StreamWriter streamWriter = new StreamWriter(saveFileDialog.OpenFile()))
                     {
-                        for (int i = 0; i < array.Length; i++)
+                        for (int i = 0; i < readings.Length; i++)
                         {
-                            streamWriter.WriteLine(array[i][0] + " " + array[i][1]);
+                            streamWriter.WriteLine(readings[i][0] + " " + readings[i][1]);
                         }
                     }
                 }
@@ -476,9 +473,9 @@ namespace HMI
         /// </summary>
         private void nactiBtn_Click_1(object sender, EventArgs e)
         {
-            foreach (Series current in this.graf.Series)
+            foreach (Series series in this.graf.Series)
             {
-                current.Points.Clear();
+                series.Points.Clear();
             }
             this.graf.Series[0].Name = "Senzor";
             this.graf.Series[0].ChartType = SeriesChartType.Line;
@@ -492,19 +489,16 @@ namespace HMI
                     string filename = openFileDialog.FileName;
                     using (StreamReader streamReader = new StreamReader(filename))
                     {
-                        string text;
-                        while ((text = streamReader.ReadLine()) != null)
+                        string line;
+                        while ((line = streamReader.ReadLine()) != null)
                         {
-                            string[] array = text.Split(new char[]
-                            {
-                                ' '
-                            });
+                            string[] fields = line.Split(' ');
                             // The first field is the value and becomes Y; the second is the sample
                             // index and becomes X. A line without a space, or with non-integer
                             // fields, throws and ends the load.
-                            int num = int.Parse(array[0]);
-                            int num2 = int.Parse(array[1]);
-                            this.graf.Series["Senzor"].Points.AddXY(num2, num);
+                            int value = int.Parse(fields[0]);
+                            int index = int.Parse(fields[1]);
+                            this.graf.Series["Senzor"].Points.AddXY(index, value);
                         }
                     }
                 }
