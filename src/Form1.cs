@@ -20,7 +20,7 @@ namespace HMI
 
         private int intData;
 
-        private int previosMax;
+        private int previousMax;
 
         private int second = 0;
 
@@ -28,7 +28,7 @@ namespace HMI
         /// The minimum starts at 1000 so that the first reading below it replaces it. The maximum
         /// starts at 0.
         /// </summary>
-        private int previosMin = 1000;
+        private int previousMin = 1000;
 
         private int zadanaH;
 
@@ -37,7 +37,7 @@ namespace HMI
         /// <summary>
         /// Starting brightness for regulation; regulace changes it in steps of 10.
         /// </summary>
-        private int svitivosDiody = 115;
+        private int svitivostDiody = 115;
 
         private List<int[]> listData = new List<int[]>();
 
@@ -243,7 +243,7 @@ namespace HMI
             // a line is on its way; the line goes along as the sender, so the next ReadLine cannot
             // overwrite it before it has been shown and parsed.
             string line = this.myPort.ReadLine();
-            base.BeginInvoke(new EventHandler(this.dislayData_eventHandler), line, EventArgs.Empty);
+            base.BeginInvoke(new EventHandler(this.displayData_eventHandler), line, EventArgs.Empty);
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace HMI
         /// max/min, advances the sample counter, and then sends one brightness value back over the
         /// port.
         /// </summary>
-        private void dislayData_eventHandler(object sender, EventArgs e)
+        private void displayData_eventHandler(object sender, EventArgs e)
         {
             // A line handed on just before Odpojit closed the port is dropped with the rest.
             if (!this.myPort.IsOpen)
@@ -302,7 +302,7 @@ namespace HMI
         /// </summary>
         private void regulace(int reading)
         {
-            if (this.svitivosDiody < 1024 || this.svitivosDiody > 0)
+            if (this.svitivostDiody < 1024 || this.svitivostDiody > 0)
             {
                 // Band edges come from integer halving. For example, set point 500 with band 300
                 // gives 650 and 350; a band of 301 also gives 150 either side.
@@ -312,27 +312,27 @@ namespace HMI
                 // lower edge raises it by 10. It stays within 0 to 255.
                 if (reading > upperEdge && reading > lowerEdge)
                 {
-                    this.svitivosDiody = Math.Max(0, this.svitivosDiody - 10);
-                    this.myPort.WriteLine(Convert.ToString(this.svitivosDiody));
+                    this.svitivostDiody = Math.Max(0, this.svitivostDiody - 10);
+                    this.myPort.WriteLine(Convert.ToString(this.svitivostDiody));
                 }
                 if (reading < lowerEdge && reading < upperEdge)
                 {
-                    this.svitivosDiody = Math.Min(255, this.svitivosDiody + 10);
-                    this.myPort.WriteLine(Convert.ToString(this.svitivosDiody));
+                    this.svitivostDiody = Math.Min(255, this.svitivostDiody + 10);
+                    this.myPort.WriteLine(Convert.ToString(this.svitivostDiody));
                 }
                 // Only a reading strictly inside the band resends the value. A reading exactly on
                 // an edge sends nothing for this sample.
                 if (reading < upperEdge && reading > lowerEdge)
                 {
-                    this.myPort.WriteLine(Convert.ToString(this.svitivosDiody));
+                    this.myPort.WriteLine(Convert.ToString(this.svitivostDiody));
                 }
                 // The band, set point and brightness series get one point per regulated sample, at
                 // the same X as the sensor point.
-                this.diodaTBx.Text = this.svitivosDiody.ToString();
+                this.diodaTBx.Text = this.svitivostDiody.ToString();
                 this.graf.Series["Pasmo necitlivosti+"].Points.AddXY(this.second, upperEdge);
                 this.graf.Series["Pasmo necitlivosti-"].Points.AddXY(this.second, lowerEdge);
                 this.graf.Series["Zadana"].Points.AddXY(this.second, this.zadanaH);
-                this.graf.Series["Svitivost Diody"].Points.AddXY(this.second, this.svitivosDiody);
+                this.graf.Series["Svitivost Diody"].Points.AddXY(this.second, this.svitivostDiody);
             }
         }
 
@@ -343,16 +343,16 @@ namespace HMI
         private void hledejMaxMin(int i)
         {
             int value = this.listData[i][0];
-            if (value > this.previosMax)
+            if (value > this.previousMax)
             {
-                this.previosMax = value;
+                this.previousMax = value;
             }
-            this.maxTBx.Text = Convert.ToString(this.previosMax);
-            if (value < this.previosMin)
+            this.maxTBx.Text = Convert.ToString(this.previousMax);
+            if (value < this.previousMin)
             {
-                this.previosMin = value;
+                this.previousMin = value;
             }
-            this.minTBx.Text = Convert.ToString(this.previosMin);
+            this.minTBx.Text = Convert.ToString(this.previousMin);
         }
 
         private void metroTrackBar1_Scroll(object sender, ScrollEventArgs e)
